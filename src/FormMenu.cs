@@ -43,15 +43,15 @@ namespace MenuPerso
         /// <summary>
         /// Bar height in tens of pixels. The CSS and the preview multiply it by 10.
         /// </summary>
-        private int hauteurmenu = 50;
+        private int hauteurmenu = 10;
         /// <summary>
         /// CSS font-size keywords for top entries and children. intSaize and intSaize1 are the
         /// matching preview point sizes.
         /// </summary>
-        private string saize = "normal";
-        private string saize1 = "small";
-        private int intSaize = 10;
-        private int intSaize1 = 8;
+        private string saize = "x-small";
+        private string saize1 = "xx-small";
+        private int intSaize = 8;
+        private int intSaize1 = 6;
 
 
         #endregion
