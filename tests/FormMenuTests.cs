@@ -50,9 +50,9 @@ namespace MenuPerso.Tests
             return typeof(FormMenu).GetField(nom, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
-        private static object Appelle(FormMenu f, string methode, params object[] args)
+        private static void Appelle(FormMenu f, string methode, params object[] args)
         {
-            return typeof(FormMenu).GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+            typeof(FormMenu).GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
         }
 
         private static void Clique(FormMenu f, string bouton)
