@@ -239,8 +239,10 @@ namespace MenuPerso
                                          "<!--<ATTENTION CONSERVER CES DEUX LIGNES>-->\r\n" +
                                           letexte.Substring(debut2);
                         }
-                        // The page is written here whether or not the preview below is shown.
-                        sauverfichiertexte(nouveltexte, unfichier);
+                        // With the preview box checked, the page is written only once its preview
+                        // is accepted, or when no preview can be shown.
+                        if (!checkBoxVERIF.Checked)
+                            sauverfichiertexte(nouveltexte, unfichier);
                         if (checkBoxVERIF.Checked)
                         {
                             // The preview copy sits in the same folder as the page, so its
@@ -256,8 +258,8 @@ namespace MenuPerso
                                 verif = MessageBox.Show(message, "Ajouter ce menu ?", MessageBoxButtons.YesNo);
                                 if (verif == DialogResult.Yes)
                                 {
-                                    // After the preview is accepted, the page is written again
-                                    // with the same text.
+                                    // After the preview is accepted, the page is written with
+                                    // the same text.
                                     string letest = unfic.FullName;
                                     unfic = null;
                                     sauverfichiertexte(nouveltexte, letest);
@@ -268,6 +270,9 @@ namespace MenuPerso
                             }
                             catch
                             {
+                                // No browser could show the preview: the page is written as
+                                // without it.
+                                sauverfichiertexte(nouveltexte, unfichier);
                                 File.Delete(adress);
                             }
                         }
@@ -716,11 +721,13 @@ namespace MenuPerso
         }
 
         /// <summary>
-        /// A node must be selected. The save runs before the rebuild so details no longer holds the
-        /// removed entry.
+        /// Does nothing when no node is selected. The save runs before the rebuild so details no
+        /// longer holds the removed entry.
         /// </summary>
         private void buttonSUPPR_Click(object sender, EventArgs e)
         {
+            if (treeViewMENUS.SelectedNode == null)
+                return;
             treeViewMENUS.SelectedNode.Remove();
             calculeliste();
             affichelesnodes();
@@ -728,11 +735,13 @@ namespace MenuPerso
 
         /// <summary>
         /// Moves the selected entry one place up among its siblings. The first one stays where it
-        /// is, and entries never change level. A node must be selected.
+        /// is, and entries never change level. Nothing happens when no node is selected.
         /// </summary>
         private void buttonUP_Click(object sender, EventArgs e)
         {
             TreeNode currNode = treeViewMENUS.SelectedNode;
+            if (currNode == null)
+                return;
             TreeNode ParentNode = currNode.Parent;
             TreeView treeview = currNode.TreeView;
             if (ParentNode != null)
@@ -796,6 +805,8 @@ namespace MenuPerso
         private void buttonDOWN_Click(object sender, EventArgs e)
         {
             TreeNode currNode = treeViewMENUS.SelectedNode;
+            if (currNode == null)
+                return;
             TreeNode parentNode = currNode.Parent;
             TreeView treeview = currNode.TreeView;
             if (parentNode != null)
@@ -957,11 +968,13 @@ namespace MenuPerso
         }
 
         /// <summary>
-        /// Rebuilds the preview from details. Clearing panelBrowser also removes panelFondMenu, so
-        /// a new one is created each time.
+        /// Rebuilds the preview from details. The old labels and panelFondMenu are disposed, so a
+        /// new panelFondMenu is created each time.
         /// </summary>
         private void chargelapage()
         {
+            for (int i = panelBrowser.Controls.Count - 1; i >= 0; i--)
+                panelBrowser.Controls[i].Dispose();
             panelBrowser.Controls.Clear();
             panelBrowser.Refresh();
 
@@ -1044,6 +1057,7 @@ namespace MenuPerso
                 }
                 postab = postab + lab.Width + marge;
             }
+            g.Dispose();
             panelFondMenu.Height = hauteurmenu * 10;
             // Sent to the back so the labels stay drawn above the coloured bar.
             panelFondMenu.SendToBack();
@@ -1100,9 +1114,10 @@ namespace MenuPerso
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // Replacing the folder path with "." makes links inside the folder relative. For
-                // example, folder C:\site and file C:\site\a\b.html give .\a\b.html.
+                // example, folder C:\site and file C:\site\a\b.html give .\a\b.html. Any other page
+                // keeps its absolute path, as a file URI such as file:///D:/a.html.
                 textBoxURL.Text =
-                    new Uri(openFileDialog1.FileName.Replace(strDossier, "."), UriKind.Relative).ToString();
+                    new Uri(openFileDialog1.FileName.Replace(strDossier, "."), UriKind.RelativeOrAbsolute).ToString();
                 MAJdetails();
             }
         }
@@ -1148,7 +1163,10 @@ namespace MenuPerso
 
             // Vérifier que le nœud en cours de déplacement n'est pas le même que le nœud cible
             // et que le nœud en cours de déplacement n'est pas un ancêtre de ce nœud.
-            if (!draggedNode.Equals(targetNode) && !ContainsNode(draggedNode, targetNode))
+            // The menu keeps the two levels that menu.prjm holds: the drop needs a top entry under
+            // the pointer and a dragged entry without children.
+            if (targetNode != null && targetNode.Level == 0 && draggedNode.Nodes.Count == 0
+                && !draggedNode.Equals(targetNode) && !ContainsNode(draggedNode, targetNode))
             {
                 // Déplacer le nœud
                 if (e.Effect == DragDropEffects.Move)
@@ -1158,11 +1176,13 @@ namespace MenuPerso
                     draggedNode.Remove();
                     targetNode.Nodes.Add(draggedNode);
                 }
-                // Copier le nœud et ses nœuds enfants
+                // Copier le nœud
                 else if (e.Effect == DragDropEffects.Copy)
                 {
-                    // Clone copies the child nodes too.
-                    targetNode.Nodes.Add((TreeNode)draggedNode.Clone());
+                    // The copy gets a free Name, as MAJdetails and selectnode find entries by Name.
+                    TreeNode copie = (TreeNode)draggedNode.Clone();
+                    copie.Name = nomLibreNode();
+                    targetNode.Nodes.Add(copie);
                 }
 
                 targetNode.Expand();

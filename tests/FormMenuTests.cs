@@ -71,7 +71,8 @@ namespace MenuPerso.Tests
         }
 
         /// <summary>
-        /// Runs the action; each modal box that opens meanwhile is closed with this answer.
+        /// Runs the action; each modal box that opens meanwhile is closed with this answer. OK
+        /// presses the box's own button, as Mono's file dialog takes it from there alone.
         /// </summary>
         private static void Repondre(DialogResult reponse, Action action)
         {
@@ -83,7 +84,10 @@ namespace MenuPerso.Tests
                 {
                     if (f.Modal)
                     {
-                        f.DialogResult = reponse;
+                        if (reponse == DialogResult.OK && f.AcceptButton != null)
+                            f.AcceptButton.PerformClick();
+                        else
+                            f.DialogResult = reponse;
                         break;
                     }
                 }
@@ -158,10 +162,13 @@ namespace MenuPerso.Tests
             ((NumericUpDown)Champ(f, "numUDfont")).Value = 4;
         }
 
+        /// <summary>
+        /// Drops the entry on another one, or with no target below the last entry.
+        /// </summary>
         private static void Depose(FormMenu f, string tire, string cible, DragDropEffects effet)
         {
-            TreeNode tn = Entree(f, cible);
-            Point p = Arbre(f).PointToScreen(new Point(tn.Bounds.X + 2, tn.Bounds.Y + 2));
+            Rectangle r = cible == null ? new Rectangle(0, Arbre(f).ClientSize.Height - 4, 0, 0) : Entree(f, cible).Bounds;
+            Point p = Arbre(f).PointToScreen(new Point(r.X + 2, r.Y + 2));
             Appelle(f, "treeViewMENUS_DragDrop", Arbre(f),
                 new DragEventArgs(new DataObject(Entree(f, tire)), 0, p.X, p.Y, DragDropEffects.All, effet));
         }
@@ -251,6 +258,13 @@ namespace MenuPerso.Tests
             Repondre(DialogResult.Yes, () => Clique(form, "buttonValider"));
             Assert.AreEqual(un, Lire("un.html"));
             Assert.AreEqual(deux, Lire("deux.htm"));
+
+            // With the preview box checked, an accepted page gets the new menu too.
+            ((CheckBox)Champ(form, "checkBoxVERIF")).Checked = true;
+            Lien(form, "node0002", "deux.htm");
+            Repondre(DialogResult.Yes, () => Clique(form, "buttonValider"));
+            Assert.AreEqual(1, Compte(Lire("un.html"), "href='deux.htm'>node0002</a>"));
+            Assert.IsFalse(File.Exists(Path.Combine(dossier, "tmp.html")));
         }
 
         [Test]
@@ -342,6 +356,13 @@ namespace MenuPerso.Tests
             Clique(form, "buttonSUPPR");
             Assert.AreEqual("node0003,node0002", Noms(Arbre(form).Nodes));
             Assert.AreEqual("node0003,node0002", NomsEnregistres());
+
+            // With nothing selected, the three buttons change nothing.
+            Selectionne(form, null);
+            Clique(form, "buttonSUPPR");
+            Clique(form, "buttonUP");
+            Clique(form, "buttonDOWN");
+            Assert.AreEqual("node0003,node0002", Noms(Arbre(form).Nodes));
         }
 
         [Test]
@@ -361,6 +382,13 @@ namespace MenuPerso.Tests
             Appelle(form, "textBoxURL_DoubleClick", url, EventArgs.Empty);
             Assert.AreEqual("#", Entree(form, "node0001").Tag);
             StringAssert.Contains("node0001\n#\n\n</ITEM>", Prjm());
+
+            // buttonLIEN: a page of the folder gives a link relative to it.
+            Directory.CreateDirectory(Path.Combine(dossier, "a"));
+            File.WriteAllText(Path.Combine(dossier, "a/b.html"), "");
+            ((OpenFileDialog)Champ(form, "openFileDialog1")).FileName = Path.Combine(dossier, "a/b.html");
+            Repondre(DialogResult.OK, () => Clique(form, "buttonLIEN"));
+            Assert.AreEqual("./a/b.html", Entree(form, "node0001").Tag);
         }
 
         [Test]
@@ -392,17 +420,19 @@ namespace MenuPerso.Tests
             Assert.AreEqual("node0001,node0003", Noms(Arbre(form).Nodes));
             Assert.AreEqual("node0002", Noms(Entree(form, "node0003").Nodes));
 
-            Depose(form, "node0001", "node0003", DragDropEffects.Copy);
-            Assert.AreEqual("node0001,node0003", Noms(Arbre(form).Nodes));
-            TreeNode copie = Entree(form, "node0003").Nodes[1];
-            Assert.AreEqual("node0001", copie.Name);
-            Assert.AreEqual("node0004", Noms(copie.Nodes));
-            Assert.AreEqual("node0004", Noms(Arbre(form).Nodes[0].Nodes));
+            // The copy gets a free name, so a link set on it stays its own.
+            Depose(form, "node0004", "node0003", DragDropEffects.Copy);
+            Assert.AreEqual("node0004", Noms(Entree(form, "node0001").Nodes));
+            Assert.AreEqual("node0002,node0005", Noms(Entree(form, "node0003").Nodes));
 
-            // node0002 is now a child of node0003.
-            Depose(form, "node0003", "node0002", DragDropEffects.Move);
+            // A third level, which menu.prjm does not hold, is refused: an entry with children,
+            // a drop on a child. So is a drop below the last entry.
+            Depose(form, "node0001", "node0003", DragDropEffects.Copy);
+            Depose(form, "node0004", "node0002", DragDropEffects.Move);
+            Depose(form, "node0004", null, DragDropEffects.Move);
             Assert.AreEqual("node0001,node0003", Noms(Arbre(form).Nodes));
-            Assert.AreEqual("node0002,node0001", Noms(Entree(form, "node0003").Nodes));
+            Assert.AreEqual("node0004", Noms(Entree(form, "node0001").Nodes));
+            Assert.AreEqual("node0002,node0005", Noms(Entree(form, "node0003").Nodes));
         }
 
         [Test]
