@@ -45,13 +45,13 @@ namespace MenuPerso
         /// </summary>
         private int hauteurmenu = 10;
         /// <summary>
-        /// CSS font-size keywords for top entries and children. intSaize and intSaize1 are the
+        /// CSS font-size keywords for top entries and children. intTaille and intTaille1 are the
         /// matching preview point sizes.
         /// </summary>
-        private string saize = "x-small";
-        private string saize1 = "xx-small";
-        private int intSaize = 8;
-        private int intSaize1 = 6;
+        private string taille = "x-small";
+        private string taille1 = "xx-small";
+        private int intTaille = 8;
+        private int intTaille1 = 6;
 
 
         #endregion
@@ -843,7 +843,7 @@ namespace MenuPerso
 
         /// <summary>
         /// Fills the style template. &lt;HAUTEUR&gt; is the bar height in pixels, ten times the
-        /// stored value: 10 gives "100". "&lt;SAIZE&gt;" is not a prefix of "&lt;SAIZE1&gt;", so
+        /// stored value: 10 gives "100". "&lt;TAILLE&gt;" is not a prefix of "&lt;TAILLE1&gt;", so
         /// the two replacements do not interfere.
         /// </summary>
         private string calculelestylecss()
@@ -853,8 +853,8 @@ namespace MenuPerso
             resulttexte = resulttexte.Replace("<COLFOND>", colCOLFOND);
             resulttexte = resulttexte.Replace("<COLTEXTE>", colCOLTEXTE);
             resulttexte = resulttexte.Replace("<HAUTEUR>", hauteur);
-            resulttexte = resulttexte.Replace("<SAIZE>", saize);
-            resulttexte = resulttexte.Replace("<SAIZE1>", saize1);
+            resulttexte = resulttexte.Replace("<TAILLE>", taille);
+            resulttexte = resulttexte.Replace("<TAILLE1>", taille1);
             return resulttexte;
         }
 
@@ -1003,7 +1003,7 @@ namespace MenuPerso
                 lab = new Label();
                 lab.BackColor = couleurCOLFOND;
                 lab.ForeColor = couleurCOLTEXTE;
-                lab.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intSaize);
+                lab.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intTaille);
                 lab.AutoSize = true;
                 lab.Name = (string)thedetails[0];
                 lab.Text = (string)thedetails[1];
@@ -1025,7 +1025,7 @@ namespace MenuPerso
                     lab2 = new Label();
                     lab2.BackColor = couleurCOLFOND;
                     lab2.ForeColor = couleurCOLTEXTE;
-                    lab2.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intSaize1);
+                    lab2.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intTaille1);
                     lab2.AutoSize = true;
                     lab2.Name = nomsubmenu;
                     // Drops the trailing "\r\n". This branch runs only when there is at least one
@@ -1230,8 +1230,8 @@ namespace MenuPerso
         }
 
         /// <summary>
-        /// Maps the size setting 1–6 to CSS keywords for top entries (saize) and their children
-        /// (saize1), and to point sizes for the preview. Children are always one step smaller: 3
+        /// Maps the size setting 1–6 to CSS keywords for top entries (taille) and their children
+        /// (taille1), and to point sizes for the preview. Children are always one step smaller: 3
         /// gives medium and small, 12 and 10 points. Other values leave the sizes unchanged.
         /// </summary>
         private void ajustefonts()
@@ -1239,40 +1239,40 @@ namespace MenuPerso
             switch ((int)numUDfont.Value)
             {
                 case 1:
-                    saize1 = "xx-small";
-                    saize = "x-small";
-                    intSaize1 = 6;
-                    intSaize = 8;
+                    taille1 = "xx-small";
+                    taille = "x-small";
+                    intTaille1 = 6;
+                    intTaille = 8;
                     break;
                 case 2:
-                    saize1 = "x-small";
-                    saize = "small";
-                    intSaize1 = 8;
-                    intSaize = 10;
+                    taille1 = "x-small";
+                    taille = "small";
+                    intTaille1 = 8;
+                    intTaille = 10;
                     break;
                 case 3:
-                    saize1 = "small";
-                    saize = "medium";
-                    intSaize1 = 10;
-                    intSaize = 12;
+                    taille1 = "small";
+                    taille = "medium";
+                    intTaille1 = 10;
+                    intTaille = 12;
                     break;
                 case 4:
-                    saize1 = "medium";
-                    saize = "large";
-                    intSaize1 = 12;
-                    intSaize = 14;
+                    taille1 = "medium";
+                    taille = "large";
+                    intTaille1 = 12;
+                    intTaille = 14;
                     break;
                 case 5:
-                    saize1 = "large";
-                    saize = "x-large";
-                    intSaize1 = 14;
-                    intSaize = 18;
+                    taille1 = "large";
+                    taille = "x-large";
+                    intTaille1 = 14;
+                    intTaille = 18;
                     break;
                 case 6:
-                    saize1 = "x-large";
-                    saize = "xx-large";
-                    intSaize1 = 18;
-                    intSaize = 24;
+                    taille1 = "x-large";
+                    taille = "xx-large";
+                    intTaille1 = 18;
+                    intTaille = 24;
                     break;
                 default:
                     break;
