@@ -151,8 +151,6 @@ namespace MenuPerso
             calculeliste();
             // Lets the form repaint before the message boxes take over.
             Application.DoEvents();
-            Form form = new Form();
-            form.TopMost = true;
             string adress = cheminplusfichier(strDossier, "tmp.html");
             // Leftover preview files are removed first. Otherwise the "*.htm*" search below would
             // offer them as pages to receive the menu.
@@ -511,7 +509,7 @@ namespace MenuPerso
                                     // 16.
                                     hauteurmenu =(int) (numUDhauteur.Maximum + numUDhauteur.Minimum) / 2;
                                 }
-                                numUDhauteur.Value = (decimal)hauteurmenu;
+                                numUDhauteur.Value = hauteurmenu;
                                 // Height is kept in tens of pixels, so 16 gives a 160-pixel bar.
                                 panelFondMenu.Height = hauteurmenu * 10;
                                 panelFondMenu.SendToBack();
@@ -894,7 +892,6 @@ namespace MenuPerso
             sauverfichiertexte(thecss, adr);
             string elementsmenu = "";
             string actionli = "";
-            string actionsousmenu = "";
             // Numbers each generated link for <ZZZ>: the first entry gets 1001, its children 1002
             // and 1003, and the next entry continues from there. Entries with children use their
             // Name in <SOUSMENU> instead.
@@ -958,7 +955,6 @@ namespace MenuPerso
             {
                 adr = cheminplusfichier(strDossier, "tmp.html");
                 sauverfichiertexte(thepageavecjs, adr);
-                string urll = Uri.EscapeDataString(adr);
                 try
                 {
                     Process.Start(adr);
@@ -991,19 +987,17 @@ namespace MenuPerso
             panelFondMenu.BackColor = couleurCOLFOND;
             panelBrowser.ForeColor = couleurCOLTEXTE;
             Label lab, lab2;
-            int compteur = 1000;
             // Top labels run left to right from x = 10. Each one is advanced by its width plus the
             // 20-pixel margin.
             int postab = 10;
             int marge = 20;
             for (int i = 0; i < (details.Count); i++)
             {
-                compteur = compteur + 1;
                 ArrayList thedetails =(ArrayList)details[i];
                 lab = new Label();
                 lab.BackColor = couleurCOLFOND;
                 lab.ForeColor = couleurCOLTEXTE;
-                lab.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intTaille);
+                lab.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", intTaille);
                 lab.AutoSize = true;
                 lab.Name = (string)thedetails[0];
                 lab.Text = (string)thedetails[1];
@@ -1025,7 +1019,7 @@ namespace MenuPerso
                     lab2 = new Label();
                     lab2.BackColor = couleurCOLFOND;
                     lab2.ForeColor = couleurCOLTEXTE;
-                    lab2.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", (int)intTaille1);
+                    lab2.Font = new System.Drawing.Font("Arial, Helvetica, sans-serif", intTaille1);
                     lab2.AutoSize = true;
                     lab2.Name = nomsubmenu;
                     // Drops the trailing "\r\n". This branch runs only when there is at least one
