@@ -239,8 +239,6 @@ namespace MenuPerso
                         }
                         // With the preview box checked, the page is written only once its preview
                         // is accepted, or when no preview can be shown.
-                        if (!checkBoxVERIF.Checked)
-                            sauverfichiertexte(nouveltexte, unfichier);
                         if (checkBoxVERIF.Checked)
                         {
                             // The preview copy sits in the same folder as the page, so its
@@ -274,6 +272,8 @@ namespace MenuPerso
                                 File.Delete(adress);
                             }
                         }
+                        else
+                            sauverfichiertexte(nouveltexte, unfichier);
                     }
                 }
             }
